@@ -1,0 +1,12 @@
+using System;
+
+namespace Ixritra.Service.Saasi.Exceptions
+{
+    public class DownloadException : Exception
+    {
+        /// <summary>
+        /// Generic message; the detail of the failed download is not kept.
+        /// </summary>
+        public DownloadException() : base(String.Format("There was an error encountered while downloading")) {}
+    }
+}
