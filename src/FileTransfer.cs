@@ -4,17 +4,6 @@ namespace Ixritra.Service.Saasi {
     using Ixritra.Service.Saasi.ClientInterface;
     
     /// <summary>
-    /// Notification of errors transfering a file
-    /// </summary>
-    /// <param name="e">Exception thrown during the transfer</param>
-    public delegate void FileTransferException(object sender, Exception e);
-
-    /// <summary>
-    /// Notification of file transfer progress
-    /// </summary>
-    public delegate void FileTransferProgress(object sender, int percentageTransferred, FileTransferStatus status);
-
-    /// <summary>
     /// What is the state of the file transfer
     /// </summary>
     public enum FileTransferStatus

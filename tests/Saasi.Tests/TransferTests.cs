@@ -1,0 +1,85 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.ServiceModel;
+using Ixritra.Service.Saasi.Exceptions;
+using Xunit;
+
+namespace Ixritra.Service.Saasi.Tests
+{
+    public class TransferTests
+    {
+        private static readonly Tuple<int, FileTransferStatus> Done = Tuple.Create(100, FileTransferStatus.Completed);
+
+        [Fact]
+        public void UploadFile_stores_the_same_bytes_for_each_compression_over_several_blocks()
+        {
+            var file = Harness.SampleFile();
+            var session = Guid.NewGuid();
+            foreach (TransportCompression compression in new[] { TransportCompression.None, TransportCompression.DotNetZip, TransportCompression.LZMA })
+            {
+                var saasi = new RecordingSaasi(session);
+                var objectId = saasi.Upload(file, compression);
+                Assert.True(saasi.Store.ContainsObject(session, objectId, Harness.Md5(file)));
+                Assert.Equal(Done, saasi.Progress.Last());
+                Assert.True(saasi.Progress.Count(p => p.Item2 == FileTransferStatus.Transferring) > 0);
+            }
+        }
+
+        [Fact]
+        public void DownloadFile_writes_the_stored_bytes_for_each_compression()
+        {
+            var file = Harness.SampleFile();
+            var saasi = new RecordingSaasi();
+            var objectId = saasi.Upload(file);
+            foreach (TransportCompression compression in new[] { TransportCompression.None, TransportCompression.DotNetZip, TransportCompression.LZMA })
+            {
+                var copy = Path.Combine(Harness.NewFolder(), "copy.txt");
+                saasi.Progress.Clear();
+                Harness.Within(() => saasi.DownloadFile(copy, objectId, compression, saasi.OnProgress, saasi.OnTransferError));
+                Assert.Equal(File.ReadAllBytes(file), File.ReadAllBytes(copy));
+                Assert.Equal(Done, saasi.Progress.Last());
+            }
+        }
+
+        [Fact]
+        public void AbortTransfer_stops_an_upload_with_AbortTransferException_and_abandons_a_download()
+        {
+            var file = Harness.SampleFile();
+            var session = Guid.NewGuid();
+            var uploader = new RecordingSaasi(session);
+            Harness.Within(() => Assert.Throws<AbortTransferException>(() => uploader.UploadFile(file, TransportCompression.None,
+                (s, percent, status) => s.AbortTransfer(), uploader.OnTransferError)));
+            Assert.Empty(uploader.Store.GetDirectory(session));
+
+            var objectId = new RecordingSaasi(session).Upload(file);
+            var downloader = new RecordingSaasi(session);
+            var copy = Path.Combine(Harness.NewFolder(), "copy.txt");
+            Harness.Within(() => downloader.DownloadFile(copy, objectId, TransportCompression.None, (s, percent, status) =>
+            {
+                downloader.OnProgress(s, percent, status);
+                s.AbortTransfer();
+            }, downloader.OnTransferError));
+            Assert.Equal(Tuple.Create(0, FileTransferStatus.Abandoned), downloader.Progress.Last());
+            Assert.True(new FileInfo(copy).Length < new FileInfo(file).Length);
+        }
+
+        [Fact]
+        public void A_lost_connection_is_reported_once_and_the_call_goes_through_when_the_service_is_back()
+        {
+            var url = Harness.UrlAt(Harness.FreePort());
+            var saasi = new RecordingSaasi(url: url);
+            ServiceHost host = null;
+            Harness.Within(() => saasi.UploadFile(Harness.SampleFile(), TransportCompression.None, saasi.OnProgress, (s, e) =>
+            {
+                saasi.OnTransferError(s, e);
+                if (host == null)
+                    host = Harness.Start(url);
+            }));
+            Assert.Single(saasi.TransferErrors);
+            Assert.Equal(new[] { JobState.Unconnected, JobState.Unknown }, saasi.States.ToArray());
+            Assert.Equal(Done, saasi.Progress.Last());
+            host.Close();
+        }
+    }
+}
