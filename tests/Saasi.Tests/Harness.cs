@@ -28,6 +28,11 @@ namespace Ixritra.Service.Saasi.Tests
 
         public static string Url { get { return url.Value; } }
 
+        /// <summary>
+        /// The block size that settings.txt gives the stand-in.
+        /// </summary>
+        public const int BlockSize = 16384;
+
         public static string Settings { get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "settings.txt"); } }
 
         public static Guid Product { get { return new RecordingSaasi().ServiceCredentials().First().Key; } }

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.ServiceModel;
+using Ixritra.Azure.Compression;
 using Ixritra.Service.Saasi.Exceptions;
 using Xunit;
 
@@ -40,6 +41,21 @@ namespace Ixritra.Service.Saasi.Tests
                 Assert.Equal(File.ReadAllBytes(file), File.ReadAllBytes(copy));
                 Assert.Equal(Done, saasi.Progress.Last());
             }
+        }
+
+        [Fact]
+        public void GetBlock_splits_a_package_of_several_compressed_blocks()
+        {
+            var file = Harness.SampleFile();
+            var session = Guid.NewGuid();
+            var saasi = new RecordingSaasi(session);
+            var objectId = saasi.Upload(file, TransportCompression.DotNetZip);
+            var download = saasi.Store.StartDownload(session, objectId, Harness.Md5(file));
+
+            var blocks = saasi.GetBlock(new DotNetZipCompressor(), 1, download.DownloadId);
+            Assert.True(blocks.Count > 1);
+            Assert.Equal(Enumerable.Range(1, blocks.Count), blocks.Keys);
+            Assert.Equal(File.ReadAllBytes(file).Skip(Harness.BlockSize).Take(blocks.Count * Harness.BlockSize), blocks.Values.SelectMany(b => b));
         }
 
         [Fact]
