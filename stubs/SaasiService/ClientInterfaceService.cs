@@ -114,6 +114,11 @@ namespace Ixritra.Service.Saasi.StandIn
             }
         }
 
+        private int BlocksOf(long length)
+        {
+            return (int)((length + BlockSize - 1) / BlockSize);
+        }
+
         private static Key NewKey(string sessionId)
         {
             return new Key { Part1 = sessionId, Part2 = Guid.NewGuid().ToString() };
@@ -153,10 +158,9 @@ namespace Ixritra.Service.Saasi.StandIn
                     Hash = request.hash,
                     Length = request.dataLengthInBytes
                 };
-                int blocks = (int)((request.dataLengthInBytes + BlockSize - 1) / BlockSize);
-                return new CUploadParameters
+                                return new CUploadParameters
                 {
-                    CUploadParametersValue = new UploadParameters { UploadId = key, BlockSize = BlockSize, NumberOfBlocks = blocks }
+                    CUploadParametersValue = new UploadParameters { UploadId = key, BlockSize = BlockSize, NumberOfBlocks = BlocksOf(request.dataLengthInBytes) }
                 };
             }
         }
@@ -225,7 +229,7 @@ namespace Ixritra.Service.Saasi.StandIn
                 return new CDownloadParameters
                 {
                     CDownloadParametersValue = new DownloadParameters
-                        { DownloadId = key, NumberOfBlocks = (data.Length + BlockSize - 1) / BlockSize }
+                        { DownloadId = key, NumberOfBlocks = BlocksOf(data.Length) }
                 };
             }
         }
