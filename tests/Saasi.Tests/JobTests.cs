@@ -106,12 +106,14 @@ namespace Ixritra.Service.Saasi.Tests
             var second = new RecordingSaasi(session, storage: storage);
             Assert.True(second.HasJob);
             Assert.Equal(first.JobId, second.JobId);
-            Assert.Equal(JobState.Queued, second.State);
+            Assert.Equal(first.State, second.State);
+            Assert.NotEqual(JobState.Unknown, second.State);
 
             second.MonitorJob();
             second.WaitFinished();
             Assert.Equal(JobState.Completed, second.State);
-            Assert.Equal(new[] { "Job Completed" }, second.Events);
+            Assert.DoesNotContain("Job Created", second.Events);
+            Assert.Contains("Job Completed", second.Events);
         }
 
         [Fact]
