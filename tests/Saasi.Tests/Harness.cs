@@ -35,7 +35,11 @@ namespace Ixritra.Service.Saasi.Tests
 
         public static string Settings { get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "settings.txt"); } }
 
-        public static Guid Product { get { return new RecordingSaasi().ServiceCredentials().First().Key; } }
+        private static readonly Lazy<Guid> product = new Lazy<Guid>(() => new RecordingSaasi().ServiceCredentials().First().Key);
+
+        public static Guid Product { get { return product.Value; } }
+
+        public static readonly Dictionary<string, string> NoProperties = new Dictionary<string, string>();
 
         public static string UrlAt(int port)
         {

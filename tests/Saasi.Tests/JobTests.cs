@@ -9,12 +9,10 @@ namespace Ixritra.Service.Saasi.Tests
 {
     public class JobTests
     {
-        private static readonly Dictionary<string, string> NoProperties = new Dictionary<string, string>();
-
         private static RecordingSaasi NewJob(Guid? session = null, string storage = null)
         {
             var saasi = new RecordingSaasi(session, storage: storage);
-            saasi.CreateJob(Harness.Product, "surveyor", NoProperties);
+            saasi.CreateJob(Harness.Product, "surveyor", Harness.NoProperties);
             return saasi;
         }
 

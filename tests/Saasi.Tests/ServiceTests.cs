@@ -9,8 +9,6 @@ namespace Ixritra.Service.Saasi.Tests
 {
     public class ServiceTests
     {
-        private static readonly Dictionary<string, string> NoProperties = new Dictionary<string, string>();
-
         [Fact]
         public void ServiceCredentials_lists_the_products_and_a_fault_becomes_ServiceException()
         {
@@ -33,25 +31,25 @@ namespace Ixritra.Service.Saasi.Tests
         {
             var saasi = new RecordingSaasi();
             string error;
-            Assert.True(saasi.IsJobValid(Harness.Product, NoProperties, out error));
+            Assert.True(saasi.IsJobValid(Harness.Product, Harness.NoProperties, out error));
 
             var unknown = Guid.NewGuid();
-            Assert.False(saasi.IsJobValid(unknown, NoProperties, out error));
+            Assert.False(saasi.IsJobValid(unknown, Harness.NoProperties, out error));
             Assert.Contains(unknown.ToString(), error);
 
-            saasi.CreateJob(Harness.Product, "surveyor", NoProperties);
-            Assert.Throws<InvalidOperationException>(() => saasi.IsJobValid(Harness.Product, NoProperties, out error));
+            saasi.CreateJob(Harness.Product, "surveyor", Harness.NoProperties);
+            Assert.Throws<InvalidOperationException>(() => saasi.IsJobValid(Harness.Product, Harness.NoProperties, out error));
         }
 
         [Fact]
         public void CreateJob_holds_the_new_job_and_refuses_an_empty_user_or_an_unknown_product()
         {
             var saasi = new RecordingSaasi();
-            Assert.Throws<ArgumentNullException>(() => saasi.CreateJob(Harness.Product, " ", NoProperties));
-            Assert.Throws<JobException>(() => saasi.CreateJob(Guid.NewGuid(), "surveyor", NoProperties));
+            Assert.Throws<ArgumentNullException>(() => saasi.CreateJob(Harness.Product, " ", Harness.NoProperties));
+            Assert.Throws<JobException>(() => saasi.CreateJob(Guid.NewGuid(), "surveyor", Harness.NoProperties));
             Assert.False(saasi.HasJob);
 
-            var jobId = saasi.CreateJob(Harness.Product, "surveyor", NoProperties);
+            var jobId = saasi.CreateJob(Harness.Product, "surveyor", Harness.NoProperties);
             Assert.True(saasi.HasJob);
             Assert.Equal(jobId, saasi.JobId);
             Assert.NotEqual(Guid.Empty, jobId);
