@@ -36,9 +36,21 @@ namespace Ixritra.Service.Saasi.Clienti
             // with no security.
             bool secure = URL.StartsWith("https", StringComparison.InvariantCultureIgnoreCase);
             // A new proxy is built per call, so no channel is shared between threads and each
-            // method closes its own proxy in its finally block.
+            // method releases its own proxy in its finally block.
             var client = new ClientInterfaceClient(Constants.GetBinding(secure), new System.ServiceModel.EndpointAddress(URL));
             return client;
+        }
+
+        /// <summary>
+        /// Closes the proxy, or aborts it when a failed call has faulted its channel: Close would
+        /// throw there and hide the call's own error.
+        /// </summary>
+        private static void Release(ClientInterfaceClient client)
+        {
+            if (client.State == System.ServiceModel.CommunicationState.Faulted)
+                client.Abort();
+            else
+                client.Close();
         }
 
         /// <summary>
@@ -55,9 +67,9 @@ namespace Ixritra.Service.Saasi.Clienti
             }
             finally
             {
-                // Close runs even when the call or the conversion throws, so the channel is
+                // Release runs even when the call or the conversion throws, so the channel is
                 // released on every path.
-                client.Close();
+                Release(client);
             }
         }
 
@@ -76,7 +88,7 @@ namespace Ixritra.Service.Saasi.Clienti
             }
             finally
             {
-                client.Close();
+                Release(client);
             }
         }
 
@@ -96,7 +108,7 @@ namespace Ixritra.Service.Saasi.Clienti
             }
             finally
             {
-                client.Close();
+                Release(client);
             }
         }
 
@@ -115,7 +127,7 @@ namespace Ixritra.Service.Saasi.Clienti
             }
             finally
             {
-                client.Close();
+                Release(client);
             }
         }
 
@@ -131,7 +143,7 @@ namespace Ixritra.Service.Saasi.Clienti
             }
             finally
             {
-                client.Close();
+                Release(client);
             }
         }
 
@@ -149,7 +161,7 @@ namespace Ixritra.Service.Saasi.Clienti
             }
             finally
             {
-                client.Close();
+                Release(client);
             }
         }
 
@@ -169,7 +181,7 @@ namespace Ixritra.Service.Saasi.Clienti
             }
             finally
             {
-                client.Close();
+                Release(client);
             }
         }
 
@@ -185,7 +197,7 @@ namespace Ixritra.Service.Saasi.Clienti
             }
             finally
             {
-                client.Close();
+                Release(client);
             }
         }
 
@@ -205,7 +217,7 @@ namespace Ixritra.Service.Saasi.Clienti
             }
             finally
             {
-                client.Close();
+                Release(client);
             }
         }
 
@@ -227,7 +239,7 @@ namespace Ixritra.Service.Saasi.Clienti
             }
             finally
             {
-                client.Close();
+                Release(client);
             }
         }
 
@@ -255,7 +267,7 @@ namespace Ixritra.Service.Saasi.Clienti
             }
             finally
             {
-                client.Close();
+                Release(client);
             }
         }
 
@@ -273,7 +285,7 @@ namespace Ixritra.Service.Saasi.Clienti
             }
             finally
             {
-                client.Close();
+                Release(client);
             }
         }
 
@@ -295,7 +307,7 @@ namespace Ixritra.Service.Saasi.Clienti
             }
             finally
             {
-                client.Close();
+                Release(client);
             }
         }
 
@@ -317,7 +329,7 @@ namespace Ixritra.Service.Saasi.Clienti
             }
             finally
             {
-                client.Close();
+                Release(client);
             }
         }
 
@@ -337,7 +349,7 @@ namespace Ixritra.Service.Saasi.Clienti
             }
             finally
             {
-                client.Close();
+                Release(client);
             }
         }
 
@@ -356,7 +368,7 @@ namespace Ixritra.Service.Saasi.Clienti
             }
             finally
             {
-                client.Close();
+                Release(client);
             }
         }
 
@@ -373,7 +385,7 @@ namespace Ixritra.Service.Saasi.Clienti
             }
             finally
             {
-                client.Close();
+                Release(client);
             }
         }
 
@@ -391,7 +403,7 @@ namespace Ixritra.Service.Saasi.Clienti
             }
             finally
             {
-                client.Close();
+                Release(client);
             }
         }
 
@@ -408,7 +420,7 @@ namespace Ixritra.Service.Saasi.Clienti
             }
             finally
             {
-                client.Close();
+                Release(client);
             }
         }
 
@@ -424,7 +436,7 @@ namespace Ixritra.Service.Saasi.Clienti
             }
             finally
             {
-                client.Close();
+                Release(client);
             }
         }
 
@@ -442,7 +454,7 @@ namespace Ixritra.Service.Saasi.Clienti
             }
             finally
             {
-                client.Close();
+                Release(client);
             }
         }
 
@@ -460,7 +472,7 @@ namespace Ixritra.Service.Saasi.Clienti
             }
             finally
             {
-                client.Close();
+                Release(client);
             }
         }
 
@@ -478,7 +490,7 @@ namespace Ixritra.Service.Saasi.Clienti
             }
             finally
             {
-                client.Close();
+                Release(client);
             }
         }
 
@@ -501,7 +513,7 @@ namespace Ixritra.Service.Saasi.Clienti
             }
             finally
             {
-                client.Close();
+                Release(client);
             }
         }
 
@@ -523,7 +535,7 @@ namespace Ixritra.Service.Saasi.Clienti
             }
             finally
             {
-                client.Close();
+                Release(client);
             }
         }
 
@@ -540,7 +552,7 @@ namespace Ixritra.Service.Saasi.Clienti
             }
             finally
             {
-                client.Close();
+                Release(client);
             }
         }
 
@@ -557,7 +569,7 @@ namespace Ixritra.Service.Saasi.Clienti
             }
             finally
             {
-                client.Close();
+                Release(client);
             }
         }
 
