@@ -238,6 +238,7 @@ namespace Ixritra.Service.Saasi
                     throw new System.InvalidOperationException("Saasi object is not currently associated with a job");
                 if (isRunning)
                     throw new InvalidOperationException("A job is already running");
+                abortTransfer = false;
 
                 // The callback passed here discards errors, so start failures are retried silently
                 // until StartJob succeeds or the transfer is aborted.
@@ -276,6 +277,8 @@ namespace Ixritra.Service.Saasi
             jobThread.SetApartmentState(System.Threading.ApartmentState.STA);
             jobThread.IsBackground = true;
             jobThread.Name = "JobEventChecker " + saasiId.ToString();
+            // StopJobMonitor clears monitorJob; each new monitor thread follows the job again.
+            monitorJob = true;
             jobThread.Start();
         }
 
@@ -626,6 +629,7 @@ namespace Ixritra.Service.Saasi
             // cleanup.
             if (HasJob && isRunning)
                 throw new InvalidOperationException("Cannot add files to a job once it has started");
+            abortTransfer = false;
 
             Guid objectId = Guid.NewGuid();
             string hash = GetMD5HashFromFile(fileStream);
@@ -637,7 +641,8 @@ namespace Ixritra.Service.Saasi
                 (saasiId, objectId, JobId, hash, (int)fileStream.Length), transferException);
 
             // SendBlocks returns false only on abort. Any sender exception is rethrown from it
-            // before the upload is completed or abandoned.
+            // before the upload is completed or abandoned. The abandon is sent directly, as
+            // SendUntilCompleteOrAbort gives up at once while the abort flag is set.
             if (SendBlocks(fileStream, parameters, compression, progressCallBack, transferException))
             {
                 SendUntilCompleteOrAbort( () => Client.CompleteUpload(parameters.UploadId), transferException);
@@ -645,7 +650,7 @@ namespace Ixritra.Service.Saasi
             }
             else
             {
-                SendUntilCompleteOrAbort( () => Client.AbandonUpload(parameters.UploadId), transferException);
+                Client.AbandonUpload(parameters.UploadId);
                 progressCallBack(this, 0, FileTransferStatus.Abandoned);
             }
 
@@ -662,6 +667,9 @@ namespace Ixritra.Service.Saasi
                 throw new AbortException();
         }
 
+        /// <summary>
+        /// Stops the transfer in progress. The next upload, download or RunJob clears the flag.
+        /// </summary>
         public virtual void AbortTransfer()
         {
             abortTransfer = true;
@@ -821,7 +829,10 @@ namespace Ixritra.Service.Saasi
             while (receiptedBlockNumber < parameters.NumberOfBlocks)
             {
                 if (exception != null)
+                {
+                    compressComplete = true;
                     throw exception;
+                }
 
                 if (abortTransfer)
                     return false;
@@ -836,8 +847,8 @@ namespace Ixritra.Service.Saasi
                 }
             }
 
-            // Set only after all receipts have arrived. It tells the sender thread it may exit
-            // once its queue is empty.
+            // Set once all receipts have arrived, or above when a send failed. It tells the sender
+            // thread it may exit once its queue is empty.
             compressComplete = true;
 
             if (exception != null)
@@ -883,6 +894,7 @@ namespace Ixritra.Service.Saasi
                 throw new ArgumentNullException("progressCallBack", "progressCallBack cannot be null");
             if (transferException == null)
                 throw new ArgumentNullException("transferException", "transferException cannot be null");
+            abortTransfer = false;
 
             string hash = string.Empty;
             SendUntilCompleteOrAbort(() => hash = Client.GetObjectHash(saasiId, objectId), transferException);

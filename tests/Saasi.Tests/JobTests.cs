@@ -115,7 +115,7 @@ namespace Ixritra.Service.Saasi.Tests
         }
 
         [Fact]
-        public void StopJobMonitor_ends_the_following()
+        public void StopJobMonitor_ends_the_following_and_MonitorJob_takes_it_up_again()
         {
             var saasi = NewJob();
             saasi.RunJob(saasi.Upload(Harness.SampleFile()));
@@ -126,6 +126,9 @@ namespace Ixritra.Service.Saasi.Tests
             Thread.Sleep(3000);
             Assert.Equal(states, saasi.States.Count);
             Assert.False(saasi.Finished.WaitOne(0));
+
+            saasi.MonitorJob();
+            saasi.WaitFinished();
         }
 
         [Fact]

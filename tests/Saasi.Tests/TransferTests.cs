@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.ServiceModel;
 using Ixritra.Azure.Compression;
-using Ixritra.Service.Saasi.Exceptions;
 using Xunit;
 
 namespace Ixritra.Service.Saasi.Tests
@@ -58,15 +57,42 @@ namespace Ixritra.Service.Saasi.Tests
             Assert.Equal(File.ReadAllBytes(file).Skip(Harness.BlockSize).Take(blocks.Count * Harness.BlockSize), blocks.Values.SelectMany(b => b));
         }
 
+        /// <summary>
+        /// Calls AbortTransfer once the upload reads past its first block, after the hash has
+        /// read the stream to its end.
+        /// </summary>
+        private class AbortingStream : MemoryStream
+        {
+            private readonly Saasi owner;
+            private bool hashed;
+
+            public AbortingStream(byte[] data, Saasi owner) : base(data)
+            {
+                this.owner = owner;
+            }
+
+            public override int Read(byte[] buffer, int offset, int count)
+            {
+                if (hashed && Position >= Harness.BlockSize)
+                    owner.AbortTransfer();
+                int read = base.Read(buffer, offset, count);
+                hashed |= read == 0;
+                return read;
+            }
+        }
+
         [Fact]
-        public void AbortTransfer_stops_an_upload_with_AbortTransferException_and_abandons_a_download()
+        public void AbortTransfer_abandons_an_upload_and_a_download_and_the_next_transfer_goes_through()
         {
             var file = Harness.SampleFile();
             var session = Guid.NewGuid();
             var uploader = new RecordingSaasi(session);
-            Harness.Within(() => Assert.Throws<AbortTransferException>(() => uploader.UploadFile(file, TransportCompression.None,
-                (s, percent, status) => s.AbortTransfer(), uploader.OnTransferError)));
+            Harness.Within(() => uploader.UploadFile(new AbortingStream(File.ReadAllBytes(file), uploader), TransportCompression.None,
+                uploader.OnProgress, uploader.OnTransferError));
+            Assert.Equal(Tuple.Create(0, FileTransferStatus.Abandoned), uploader.Progress.Last());
             Assert.Empty(uploader.Store.GetDirectory(session));
+            uploader.Upload(file);
+            Assert.Equal(Done, uploader.Progress.Last());
 
             var objectId = new RecordingSaasi(session).Upload(file);
             var downloader = new RecordingSaasi(session);
@@ -78,6 +104,8 @@ namespace Ixritra.Service.Saasi.Tests
             }, downloader.OnTransferError));
             Assert.Equal(Tuple.Create(0, FileTransferStatus.Abandoned), downloader.Progress.Last());
             Assert.True(new FileInfo(copy).Length < new FileInfo(file).Length);
+            Harness.Within(() => downloader.DownloadFile(copy, objectId, TransportCompression.None, downloader.OnProgress, downloader.OnTransferError));
+            Assert.Equal(Done, downloader.Progress.Last());
         }
 
         [Fact]
