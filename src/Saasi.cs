@@ -140,7 +140,7 @@ namespace Ixritra.Service.Saasi
             if (jobThread != null && jobKey != null)
                 jobKey = null;
 
-            System.Threading.Thread.Sleep(1000);
+            Thread.Sleep(Constants.WAIT_TIME);
 
             if (jobThread != null)
                 jobThread.Abort();
@@ -433,7 +433,7 @@ namespace Ixritra.Service.Saasi
             while (monitorJob)
             {
                 // sleep for a second
-                System.Threading.Thread.Sleep(1000);
+                Thread.Sleep(Constants.WAIT_TIME);
 
                 try
                 {
