@@ -820,7 +820,7 @@ namespace Ixritra.Service.Saasi
                     var lastBlock = receipt.OrderByDescending(x => x.Key).First();
                     receiptedBlockNumber = lastBlock.Key + 1;
 
-                    SendTransferProgess(progressCallBack, receiptedBlockNumber, (int)parameters.NumberOfBlocks);
+                    SendTransferProgess(progressCallBack, receiptedBlockNumber, parameters.NumberOfBlocks);
                 }
             }
 
@@ -843,7 +843,7 @@ namespace Ixritra.Service.Saasi
                     var lastBlock = blocks.OrderByDescending(x => x.Key).First();
                     receiptedBlockNumber = lastBlock.Key + 1;
 
-                    SendTransferProgess(progressCallBack, receiptedBlockNumber, (int)parameters.NumberOfBlocks);
+                    SendTransferProgess(progressCallBack, receiptedBlockNumber, parameters.NumberOfBlocks);
                 }
             }
 
@@ -949,7 +949,7 @@ namespace Ixritra.Service.Saasi
                         currentBlock = entry.Key + 1;
                     }
 
-                    SendTransferProgess(progressCallBack, currentBlock, (int)parameters.NumberOfBlocks);
+                    SendTransferProgess(progressCallBack, currentBlock, parameters.NumberOfBlocks);
                 }
             }
             return true;
@@ -1148,7 +1148,7 @@ namespace Ixritra.Service.Saasi
         private void SendTransferProgess(FileTransferProgress progressCallBack, int block, int numBlocks)
         {
             // Example: block 3 of 8 gives 37.5, reported as 37 because the cast truncates.
-            var percent = (double)block / (double)numBlocks * 100d;
+            var percent = (double)block / numBlocks * 100d;
             progressCallBack(this, (int)percent, FileTransferStatus.Transferring);
         }
 
