@@ -10,17 +10,13 @@ namespace Ixritra.Service.Saasi
         {
             // FileMode.Create truncates an existing file, so any earlier content is lost; the
             // caller owns and must dispose the stream.
-            Stream fileStream = new FileStream(fileName, FileMode.Create, FileAccess.Write);
-
-            return fileStream;
+            return new FileStream(fileName, FileMode.Create, FileAccess.Write);
         }
 
         public Stream OpenForRead(string fileName)
         {
             // FileMode.Open throws FileNotFoundException if the file does not exist.
-            Stream fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read);
-
-            return fileStream;
+            return new FileStream(fileName, FileMode.Open, FileAccess.Read);
         }
     }
 }

@@ -688,8 +688,6 @@ namespace Ixritra.Service.Saasi
             var queueReceipts = new ConcurrentQueue<Dictionary<int, int>>();
             Exception exception = null;
 
-            Func<bool> testAbortTransfer = () => { return abortTransfer; };
-
             // The sender runs on a pool thread while this thread reads and compresses. Packages
             // pass through queueOutgoing, and sent block maps come back through queueReceipts so
             // progress can be reported here.
@@ -700,7 +698,7 @@ namespace Ixritra.Service.Saasi
                 // empty.
                 for (long counter = 0; counter < maxToSend; )
                 {
-                    if (testAbortTransfer())
+                    if (abortTransfer)
                         return;
 
                     Tuple<Dictionary<int, int>, byte[], int> package;
@@ -1084,9 +1082,7 @@ namespace Ixritra.Service.Saasi
 
         private void CheckForJobObjectChanges(ClientInterface.JobStatus status)
         {
-            string objectHash = string.Empty;
-
-            objectHash = Client.GetObjectHash(saasiId, JobObjectId);
+            string objectHash = Client.GetObjectHash(saasiId, JobObjectId);
 
             // The callback fires on every poll while the hash differs. It stops only once the
             // caller acknowledges the new hash through FinishedJobObjectChange.

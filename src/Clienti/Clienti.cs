@@ -37,8 +37,7 @@ namespace Ixritra.Service.Saasi.Clienti
             bool secure = URL.StartsWith("https", StringComparison.InvariantCultureIgnoreCase);
             // A new proxy is built per call, so no channel is shared between threads and each
             // method releases its own proxy in its finally block.
-            var client = new ClientInterfaceClient(Constants.GetBinding(secure), new System.ServiceModel.EndpointAddress(URL));
-            return client;
+            return new ClientInterfaceClient(Constants.GetBinding(secure), new System.ServiceModel.EndpointAddress(URL));
         }
 
         /// <summary>
@@ -254,16 +253,13 @@ namespace Ixritra.Service.Saasi.Clienti
             {
                 ArrayOfKeyValueOfintintKeyValueOfintint[] blocks;
 
-                byte[] data = null;
-
                 // The proxy takes the compressor first and the key last, unlike this method's
                 // parameter order.
-                data = client.DownloadBlock(blockCompressor, blockId, key, out blocks);
+                byte[] data = client.DownloadBlock(blockCompressor, blockId, key, out blocks);
 
                 // If the service returns no block map, blocks is null and ToDictionary throws
                 // ArgumentNullException.
-                var d = blocks.ToDictionary(x => x.Key, x => x.Value);
-                return new DownloadStream(data, d);
+                return new DownloadStream(data, blocks.ToDictionary(x => x.Key, x => x.Value));
             }
             finally
             {
