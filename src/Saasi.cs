@@ -321,7 +321,7 @@ namespace Ixritra.Service.Saasi
                     TimeStamp = DateTime.Now,
                     Class = 0,
                     Level = 3,
-                    Message = string.Format("Abandoning job as an error occurred while aborting your job")
+                    Message = "Abandoning job as an error occurred while aborting your job"
                 };
                 events.Add(message);
 

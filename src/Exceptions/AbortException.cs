@@ -7,6 +7,6 @@ namespace Ixritra.Service.Saasi.Exceptions
         /// <summary>
         /// Used when the service, not the client, ended the job.
         /// </summary>
-        public AbortException() : base(String.Format("The job has been aborted by the service")) {}
+        public AbortException() : base("The job has been aborted by the service") {}
     }
 }

@@ -7,6 +7,6 @@ namespace Ixritra.Service.Saasi.Exceptions
         /// <summary>
         /// Generic message; the detail of the failed download is not kept.
         /// </summary>
-        public DownloadException() : base(String.Format("There was an error encountered while downloading")) {}
+        public DownloadException() : base("There was an error encountered while downloading") {}
     }
 }

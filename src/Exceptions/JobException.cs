@@ -7,6 +7,6 @@ namespace Ixritra.Service.Saasi.Exceptions
         /// <summary>
         /// Generic message; the detail of the job failure is not kept.
         /// </summary>
-        public JobException() : base(String.Format("There was an error encountered while processing the job")) {}
+        public JobException() : base("There was an error encountered while processing the job") {}
     }
 }

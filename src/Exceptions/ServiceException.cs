@@ -7,6 +7,6 @@ namespace Ixritra.Service.Saasi.Exceptions
         /// <summary>
         /// The message names credential retrieval, whatever the actual cause.
         /// </summary>
-        public ServiceException() : base(String.Format("There was an error encountered while retrieving the service credentials")) {}
+        public ServiceException() : base("There was an error encountered while retrieving the service credentials") {}
     }
 }

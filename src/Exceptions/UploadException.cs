@@ -7,6 +7,6 @@ namespace Ixritra.Service.Saasi.Exceptions
         /// <summary>
         /// Generic message; the detail of the failed upload is not kept.
         /// </summary>
-        public UploadException() : base(String.Format("There was an error encountered while uploading")) {}
+        public UploadException() : base("There was an error encountered while uploading") {}
     }
 }
