@@ -747,23 +747,23 @@ namespace Ixritra.Service.Saasi
                     if (abortTransfer)
                         return false;
 
-                    byte [] segmentOrigonal = null;
+                    byte [] segmentOriginal = null;
                     var startPosition = stream.Position;
                     var remainingBytes = stream.Length - stream.Position;
                     if (remainingBytes > parameters.BlockSize)
                     {
-                        segmentOrigonal = new byte[parameters.BlockSize];
-                        stream.Read(segmentOrigonal, 0, parameters.BlockSize);
+                        segmentOriginal = new byte[parameters.BlockSize];
+                        stream.Read(segmentOriginal, 0, parameters.BlockSize);
                     }
                     else
                     {
-                        segmentOrigonal = new byte[remainingBytes];
-                        stream.Read(segmentOrigonal, 0, (int)remainingBytes);
+                        segmentOriginal = new byte[remainingBytes];
+                        stream.Read(segmentOriginal, 0, (int)remainingBytes);
                     }
 
                     // Send each chunk to the compression function
 
-                    var compressedData = CompressBlock(compression, blockNumber, segmentOrigonal);
+                    var compressedData = CompressBlock(compression, blockNumber, segmentOriginal);
                     var segment = compressedData.Item1;
                     // Only the type of the last compressed block is sent with the package. This
                     // holds because every block in one call uses the same compression setting.
@@ -818,7 +818,7 @@ namespace Ixritra.Service.Saasi
                     var lastBlock = receipt.OrderByDescending(x => x.Key).First();
                     receiptedBlockNumber = lastBlock.Key + 1;
 
-                    SendTransferProgess(progressCallBack, receiptedBlockNumber, parameters.NumberOfBlocks);
+                    SendTransferProgress(progressCallBack, receiptedBlockNumber, parameters.NumberOfBlocks);
                 }
             }
 
@@ -841,7 +841,7 @@ namespace Ixritra.Service.Saasi
                     var lastBlock = blocks.OrderByDescending(x => x.Key).First();
                     receiptedBlockNumber = lastBlock.Key + 1;
 
-                    SendTransferProgess(progressCallBack, receiptedBlockNumber, parameters.NumberOfBlocks);
+                    SendTransferProgress(progressCallBack, receiptedBlockNumber, parameters.NumberOfBlocks);
                 }
             }
 
@@ -947,7 +947,7 @@ namespace Ixritra.Service.Saasi
                         currentBlock = entry.Key + 1;
                     }
 
-                    SendTransferProgess(progressCallBack, currentBlock, parameters.NumberOfBlocks);
+                    SendTransferProgress(progressCallBack, currentBlock, parameters.NumberOfBlocks);
                 }
             }
             return true;
@@ -1141,7 +1141,7 @@ namespace Ixritra.Service.Saasi
             }
         }
 
-        private void SendTransferProgess(FileTransferProgress progressCallBack, int block, int numBlocks)
+        private void SendTransferProgress(FileTransferProgress progressCallBack, int block, int numBlocks)
         {
             // Example: block 3 of 8 gives 37.5, reported as 37 because the cast truncates.
             var percent = (double)block / numBlocks * 100d;
