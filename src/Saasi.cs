@@ -870,7 +870,7 @@ namespace Ixritra.Service.Saasi
                 case TransportCompression.None:
                 default:
                     {
-                        return Tuple.Create(blockData, 0);
+                        return Tuple.Create(blockData, (int)TransportCompression.None);
                     }
             }
         }

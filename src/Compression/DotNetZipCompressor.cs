@@ -1,4 +1,5 @@
 using Ionic.Zlib;
+using Ixritra.Service.Saasi;
 
 namespace Ixritra.Azure.Compression
 {
@@ -17,6 +18,6 @@ namespace Ixritra.Azure.Compression
             return ZlibStream.UncompressBuffer(data);
         }
 
-        public int Type { get { return 1; } }
+        public int Type { get { return (int)TransportCompression.DotNetZip; } }
     }
 }

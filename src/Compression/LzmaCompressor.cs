@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using Ixritra.Service.Saasi;
 using SharpCompress.Compressors.LZMA;
 
 namespace Ixritra.Azure.Compression
@@ -54,6 +55,6 @@ namespace Ixritra.Azure.Compression
             return result;
         }
 
-        public int Type { get { return 2; } }
+        public int Type { get { return (int)TransportCompression.LZMA; } }
     }
 }

@@ -1,3 +1,5 @@
+using Ixritra.Service.Saasi;
+
 namespace Ixritra.Azure.Compression
 {
     /// <summary>
@@ -15,6 +17,6 @@ namespace Ixritra.Azure.Compression
             return data;
         }
 
-        public int Type { get { return 0; } }
+        public int Type { get { return (int)TransportCompression.None; } }
     }
 }

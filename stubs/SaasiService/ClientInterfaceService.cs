@@ -107,9 +107,9 @@ namespace Ixritra.Service.Saasi.StandIn
         {
             switch (type)
             {
-                case 0: return new PassThroughCompressor();
-                case 1: return new DotNetZipCompressor();
-                case 2: return new LzmaCompressor();
+                case (int)TransportCompression.None: return new PassThroughCompressor();
+                case (int)TransportCompression.DotNetZip: return new DotNetZipCompressor();
+                case (int)TransportCompression.LZMA: return new LzmaCompressor();
                 default: throw Fault("Unknown compressor {0}", type);
             }
         }
