@@ -31,9 +31,8 @@ namespace Ixritra.Service.Saasi.Clienti
         /// <returns></returns>
         private ClientInterfaceClient GetClient()
         {
-            // Only an address starting with "https" (any case) gets transport security; anything
-            // else, including "HTTPS" written as "Https", matches too, while plain "http" runs
-            // with no security.
+            // An address starting with "https", in any case, gets transport security; any other
+            // address, plain "http" among them, runs with no security.
             bool secure = URL.StartsWith("https", StringComparison.InvariantCultureIgnoreCase);
             // A new proxy is built per call, so no channel is shared between threads and each
             // method releases its own proxy in its finally block.
