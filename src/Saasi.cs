@@ -62,7 +62,7 @@ namespace Ixritra.Service.Saasi
         /// <summary>
         /// SaasI file location - should be passed to this object as a full path
         /// </summary>
-        internal string SaasiFile { get { return System.IO.Path.Combine(storagePath, saasiId.ToString()); } }
+        internal string SaasiFile { get { return Path.Combine(storagePath, saasiId.ToString()); } }
 
         /// <summary>
         /// Creates a <c>Saasi</c> Object.
@@ -268,13 +268,13 @@ namespace Ixritra.Service.Saasi
 
         private void StartJobThread()
         {
-            jobThread = new System.Threading.Thread(new ThreadStart(JobMonitor));
+            jobThread = new Thread(new ThreadStart(JobMonitor));
             jobThread.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
             jobThread.CurrentUICulture = System.Globalization.CultureInfo.InvariantCulture;
             // The monitor thread is a background thread, so it does not keep the process alive.
             // Its invariant culture keeps any number and date formatting on it independent of the
             // user's settings.
-            jobThread.SetApartmentState(System.Threading.ApartmentState.STA);
+            jobThread.SetApartmentState(ApartmentState.STA);
             jobThread.IsBackground = true;
             jobThread.Name = "JobEventChecker " + saasiId.ToString();
             // StopJobMonitor clears monitorJob; each new monitor thread follows the job again.
@@ -284,7 +284,7 @@ namespace Ixritra.Service.Saasi
 
         public virtual void StopJobMonitor()
         {
-            System.Threading.Thread temp = jobThread;
+            Thread temp = jobThread;
 
             if (temp == null)
                 return;
@@ -728,7 +728,7 @@ namespace Ixritra.Service.Saasi
                         if (compressComplete)
                             return;
 
-                        System.Threading.Thread.Sleep(100);
+                        Thread.Sleep(100);
                     }
 
                 }
@@ -802,7 +802,7 @@ namespace Ixritra.Service.Saasi
                 // Pause if things get out of control.
                 while (queueOutgoing.Count > 8)
                 { 
-                    System.Threading.Thread.Sleep(100);
+                    Thread.Sleep(100);
                 }
 
                 queueOutgoing.Enqueue(item);

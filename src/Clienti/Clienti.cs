@@ -54,7 +54,7 @@ namespace Ixritra.Service.Saasi.Clienti
         /// <summary>
         /// Return all the current systems credentials 
         /// </summary>
-        public virtual System.Collections.Generic.IDictionary<Guid, String> ServiceCredentials()
+        public virtual IDictionary<Guid, String> ServiceCredentials()
         {
             ClientInterfaceClient client = GetClient();
             try
@@ -169,7 +169,7 @@ namespace Ixritra.Service.Saasi.Clienti
         /// <param name="sessionId"></param>
         /// <param name="objectId"></param>
         /// <returns></returns>
-        public virtual void DeleteObjects(System.Guid sessionId, List<Guid> objectId)
+        public virtual void DeleteObjects(Guid sessionId, List<Guid> objectId)
         {
             ClientInterfaceClient client = GetClient();
             try
@@ -291,7 +291,7 @@ namespace Ixritra.Service.Saasi.Clienti
         /// <param name="properties"></param>
         /// <param name="error"></param>
         /// <returns></returns>
-        public virtual System.Boolean IsJobValid(Guid jobType, System.Collections.Generic.Dictionary<String, String> properties, out String error)
+        public virtual Boolean IsJobValid(Guid jobType, Dictionary<String, String> properties, out String error)
         {
             ClientInterfaceClient client = GetClient();
             try
@@ -314,7 +314,7 @@ namespace Ixritra.Service.Saasi.Clienti
         /// <param name="jobType"></param>
         /// <param name="properties"></param>
         /// <returns></returns>
-        public virtual Key CreateJob(Guid sessionId, String ixritraId, Guid jobType, System.Collections.Generic.Dictionary<String, String> properties)
+        public virtual Key CreateJob(Guid sessionId, String ixritraId, Guid jobType, Dictionary<String, String> properties)
         {
             ClientInterfaceClient client = GetClient();
             try
