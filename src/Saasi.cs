@@ -10,6 +10,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Security.Cryptography;
 
 // Suppress warnings that should fix over time
@@ -690,8 +691,9 @@ namespace Ixritra.Service.Saasi
 
             // The sender runs on a pool thread while this thread reads and compresses. Packages
             // pass through queueOutgoing, and sent block maps come back through queueReceipts so
-            // progress can be reported here.
-            ThreadPool.QueueUserWorkItem((state) =>
+            // progress can be reported here. An aborted SendBlocks waits for the sender to leave, so
+            // that the next transfer's clearing of the abort flag reaches no older sender.
+            var sender = Task.Run(() =>
             {
                 // counter counts packages, not blocks, while maxToSend is the block count. The
                 // loop can therefore also end through the compressComplete check once the queue is
@@ -745,7 +747,10 @@ namespace Ixritra.Service.Saasi
                 for (; blockNumber < parameters.NumberOfBlocks; blockNumber++)
                 {
                     if (abortTransfer)
+                    {
+                        sender.Wait();
                         return false;
+                    }
 
                     byte [] segmentOriginal = null;
                     var startPosition = stream.Position;
@@ -833,7 +838,10 @@ namespace Ixritra.Service.Saasi
                 }
 
                 if (abortTransfer)
+                {
+                    sender.Wait();
                     return false;
+                }
 
                 Dictionary<int, int> blocks;
                 if (queueReceipts.TryDequeue(out blocks))

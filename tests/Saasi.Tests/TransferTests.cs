@@ -93,6 +93,18 @@ namespace Ixritra.Service.Saasi.Tests
             Assert.Empty(uploader.Store.GetDirectory(session));
             uploader.Upload(file);
             Assert.Equal(Done, uploader.Progress.Last());
+            for (int pair = 0; pair < 10; pair++)
+            {
+                Harness.Within(() => uploader.UploadFile(file, TransportCompression.None, (s, percent, status) =>
+                {
+                    uploader.OnProgress(s, percent, status);
+                    if (status == FileTransferStatus.Transferring)
+                        s.AbortTransfer();
+                }, uploader.OnTransferError));
+                Assert.Equal(Tuple.Create(0, FileTransferStatus.Abandoned), uploader.Progress.Last());
+                uploader.Upload(file);
+                Assert.Equal(Done, uploader.Progress.Last());
+            }
 
             var objectId = new RecordingSaasi(session).Upload(file);
             var downloader = new RecordingSaasi(session);
