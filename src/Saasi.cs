@@ -804,8 +804,9 @@ namespace Ixritra.Service.Saasi
 
                 var item = Tuple.Create(blockMap, newData, compressionType);
                 
-                // Pause if things get out of control.
-                while (queueOutgoing.Count > 8)
+                // Pause if things get out of control. An abort ends the pause, since the sender
+                // then leaves and drains the queue no more.
+                while (queueOutgoing.Count > 8 && !abortTransfer)
                 { 
                     Thread.Sleep(100);
                 }

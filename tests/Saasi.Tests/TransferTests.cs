@@ -1,7 +1,13 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
 using System.ServiceModel;
+using System.Threading;
+using System.Threading.Tasks;
+using Ixritra.Service.Saasi.Clienti;
 using Ixritra.Azure.Compression;
 using Xunit;
 
@@ -58,27 +64,72 @@ namespace Ixritra.Service.Saasi.Tests
         }
 
         /// <summary>
-        /// Calls AbortTransfer once the upload reads past its first block, after the hash has
-        /// read the stream to its end.
+        /// Runs reached on each read at or past position by the upload, after the hash has read
+        /// the stream to its end.
         /// </summary>
-        private class AbortingStream : MemoryStream
+        private class WatchedStream : MemoryStream
         {
-            private readonly Saasi owner;
+            private readonly long position;
+            private readonly Action reached;
             private bool hashed;
 
-            public AbortingStream(byte[] data, Saasi owner) : base(data)
+            public WatchedStream(byte[] data, long position, Action reached) : base(data)
             {
-                this.owner = owner;
+                this.position = position;
+                this.reached = reached;
             }
 
             public override int Read(byte[] buffer, int offset, int count)
             {
-                if (hashed && Position >= Harness.BlockSize)
-                    owner.AbortTransfer();
+                if (hashed && Position >= position)
+                    reached();
                 int read = base.Read(buffer, offset, count);
                 hashed |= read == 0;
                 return read;
             }
+        }
+
+        /// <summary>
+        /// Passes each call on to the library's own client, but holds UploadBlock until Release is set.
+        /// </summary>
+        private class HoldingClient : RealProxy
+        {
+            private readonly IClienti client;
+            public readonly ManualResetEvent Release = new ManualResetEvent(false);
+
+            public HoldingClient(IClienti client) : base(typeof(IClienti))
+            {
+                this.client = client;
+            }
+
+            public override IMessage Invoke(IMessage message)
+            {
+                var call = (IMethodCallMessage)message;
+                if (call.MethodName == "UploadBlock")
+                    Release.WaitOne();
+                try
+                {
+                    return new ReturnMessage(call.MethodBase.Invoke(client, call.Args), null, 0, call.LogicalCallContext, call);
+                }
+                catch (TargetInvocationException ex)
+                {
+                    return new ReturnMessage(ex.InnerException, call);
+                }
+            }
+        }
+
+        private class HoldingSaasi : RecordingSaasi
+        {
+            public readonly HoldingClient Holder;
+            private readonly IClienti held;
+
+            public HoldingSaasi(Guid session) : base(session)
+            {
+                Holder = new HoldingClient(base.Client);
+                held = (IClienti)Holder.GetTransparentProxy();
+            }
+
+            protected override IClienti Client { get { return held; } }
         }
 
         [Fact]
@@ -87,7 +138,7 @@ namespace Ixritra.Service.Saasi.Tests
             var file = Harness.SampleFile();
             var session = Guid.NewGuid();
             var uploader = new RecordingSaasi(session);
-            Harness.Within(() => uploader.UploadFile(new AbortingStream(File.ReadAllBytes(file), uploader), TransportCompression.None,
+            Harness.Within(() => uploader.UploadFile(new WatchedStream(File.ReadAllBytes(file), Harness.BlockSize, uploader.AbortTransfer), TransportCompression.None,
                 uploader.OnProgress, uploader.OnTransferError));
             Assert.Equal(Tuple.Create(0, FileTransferStatus.Abandoned), uploader.Progress.Last());
             Assert.Empty(uploader.Store.GetDirectory(session));
@@ -105,6 +156,24 @@ namespace Ixritra.Service.Saasi.Tests
                 uploader.Upload(file);
                 Assert.Equal(Done, uploader.Progress.Last());
             }
+
+            // An abort from another thread while the upload waits for its queue to drain: block 11 is
+            // read only once the sender holds block 0 and blocks 1 to 9 are queued, and the package
+            // of block 10 then waits for room.
+            var holding = new HoldingSaasi(session);
+            var queueFull = new ManualResetEvent(false);
+            Harness.Within(() =>
+            {
+                var upload = Task.Run(() => holding.UploadFile(new WatchedStream(new byte[20 * Harness.BlockSize], 11 * Harness.BlockSize, () => queueFull.Set()),
+                    TransportCompression.None, holding.OnProgress, holding.OnTransferError));
+                queueFull.WaitOne();
+                holding.AbortTransfer();
+                holding.Holder.Release.Set();
+                upload.Wait();
+            });
+            Assert.Equal(Tuple.Create(0, FileTransferStatus.Abandoned), holding.Progress.Last());
+            holding.Upload(file);
+            Assert.Equal(Done, holding.Progress.Last());
 
             var objectId = new RecordingSaasi(session).Upload(file);
             var downloader = new RecordingSaasi(session);
